@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Net;
+using Android.Support.V4.App;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Widget;
+using Android.OS;
+using Android.Util;
+using Java.Util.Concurrent;
+
+using Jobs.Common;
+using Jobs.Common.QuestionJson;
+using Jobs.Models.Feed;
+
+namespace android
+{
+	public class JobsFragment : Android.Support.V4.App.Fragment, PopupQuestionDialog.IPopupResultHandler
+	{
+		private JobAdapter _adapter;
+		private Question currentQuestion = null;
+		
+		public JobsFragment()
+		{			
+		}
+
+		private void SetupAdapter(
+				View view, 
+				int resourceId, 
+				string defaultText, 
+				Func<string[]> getMruItems, 
+				Action<string> setItem)
+		{
+			var criteria = view.FindViewById<AutoCompleteTextView>(resourceId);		
+			criteria.EditorAction += (sender, e)=>{
+				if(e.ActionId == Android.Views.InputMethods.ImeAction.Done)
+				{
+					var text = (sender as EditText).Text;
+					setItem(text);
+					criteria.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, getMruItems());
+
+					var inputManager = (InputMethodManager)Activity.ApplicationContext.GetSystemService(Context.InputMethodService);
+					inputManager.HideSoftInputFromWindow(criteria.WindowToken, HideSoftInputFlags.None);
+				}
+			};
+			var mru = getMruItems();
+			if(mru != null)
+			{
+				criteria.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, mru);
+			}
+			criteria.Text = defaultText;
+			criteria.Threshold = 256;
+			criteria.Click += (sender, e)=>{
+				criteria.ShowDropDown();
+			};
+			criteria.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) => {
+				var text = getMruItems() [e.Position];
+				criteria.Text = text;
+				setItem (text);
+				
+				criteria.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, getMruItems());
+			};
+			criteria.FocusChange += (sender, e) => {
+				var text = (sender as EditText).Text;
+				setItem (text);
+				
+				criteria.Adapter = new ArrayAdapter<string> (Activity, Android.Resource.Layout.SimpleListItem1, getMruItems ());
+			};
+		}
+				
+		public override View OnCreateView (LayoutInflater inflater, ViewGroup container,
+			Bundle savedInstanceState)
+		{
+			var view = inflater.Inflate (Resource.Layout.JobsList, container, false);
+			
+			var listView = view.FindViewById<ListView>(Resource.Id.jobsListView);
+			
+			var linLay = view.FindViewById<LinearLayout>(Resource.Id.progress);
+			linLay.Visibility = ViewStates.Visible;
+			
+			var mruLocation = Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRU();
+			if(string.IsNullOrEmpty(mruLocation))
+			{
+				mruLocation = Singleton<Register>.Instance.Profile.ZipCode;
+				Singleton<Register>.Instance.LocalMRU.LocationMRU.Add(mruLocation);				
+			}
+			
+			SetupAdapter(
+				view,
+				Resource.Id.jobsCriteria,
+				Singleton<Register>.Instance.LocalMRU.CriteriaMRU.GetMRU(),
+				()=>Singleton<Register>.Instance.LocalMRU.CriteriaMRU.GetMRUList(),
+				(criteria)=>{
+					_adapter.SearchCriteria = criteria;
+	            	_adapter.GetJobs ();            	
+	            	Singleton<Register>.Instance.LocalMRU.CriteriaMRU.Add(criteria);
+						Singleton<Register>.Instance.SaveProfile();
+				});
+				
+			SetupAdapter(
+				view,
+				Resource.Id.jobsLocation,
+				Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRU(),
+				()=>Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRUList(),
+				(location)=>{
+					_adapter.SearchLocation = location;
+	            	_adapter.GetJobs ();            	
+	            	Singleton<Register>.Instance.LocalMRU.LocationMRU.Add(location);
+						Singleton<Register>.Instance.SaveProfile();
+				});
+
+			//Close keyboard on fragment change
+			var inputManager = (InputMethodManager)Activity.ApplicationContext.GetSystemService(Context.InputMethodService);
+			inputManager.HideSoftInputFromWindow (null, HideSoftInputFlags.None);
+			
+			_adapter = new JobAdapter (Activity, Singleton<Register>.Instance.LocalMRU.CriteriaMRU.GetMRU(), Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRU());
+			_adapter.OnChanged += (bool reset)=>{
+				if(reset)
+				{
+					listView.SetSelectionAfterHeaderView();
+				}
+				linLay.Visibility = ViewStates.Gone;
+			};
+			
+			listView.Adapter = _adapter;
+						
+			listView.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) => {
+				 Job job = _adapter[e.Position];
+				 Intent intent = new Intent(Activity.ApplicationContext, typeof(ViewJobActivity));
+				 intent.PutExtra("Url", job.url);
+				 StartActivity(intent);
+			};			
+			
+			listView.SetOnScrollListener (_adapter);
+			
+			_adapter.SearchCriteria = Singleton<Register>.Instance.LocalMRU.CriteriaMRU.GetMRU();
+			_adapter.SearchLocation = Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRU();
+			
+			return view;
+		}
+		
+		private void ShowQuestion(Question question)
+		{
+			if(question == null)
+			{
+				return;
+			}
+			
+			PopupQuestionDialog dialogFragment;
+			switch(question.Type)
+			{
+				case QuestionTypes.ListWithTelephony:
+					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.List, question.Text, question.Answers.Keys.ToArray(), this);
+					break;
+					
+				case QuestionTypes.ListWithoutTelephony:
+					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.ListWithoutTelephony, question.Text, question.Answers.Keys.ToArray(), this);
+					break;
+					
+				default:
+					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.FreeText, question.Text, this);
+					break;											
+			}			
+
+			dialogFragment.Show(FragmentManager, "PopupQuestion");
+		}
+		
+		public override void OnStart()
+		{
+			base.OnStart();
+			Singleton<Questions>.Instance.StartQuestions(Singleton<Register>.Instance.RegistrationId).ContinueWith(
+				result=>{
+					currentQuestion = result.Result.Item2;
+					if(result.Result.Item1>0)
+					{
+						var timer = new System.Timers.Timer (result.Result.Item1);
+						timer.Elapsed += (a,b)=>{
+							timer.Enabled = false;
+							ShowQuestion(currentQuestion);
+						};
+						timer.Enabled = true;
+					}
+					else
+					{
+						ShowQuestion(currentQuestion);
+					}
+				});			
+		}
+		
+		public override void OnCreate (Bundle savedInstanceState)
+		{
+			base.OnCreate (savedInstanceState);
+		}
+		
+		#region IPopupResultHandler implementation
+		public void OnClose (string result)
+		{
+			Log.Debug("JobsFragment", "PopupResult "+result);
+			if(currentQuestion != null)
+			{
+				Answer answer;
+				if(currentQuestion.Answers.ContainsKey(result))
+				{
+					answer = currentQuestion.Answers[result];
+				}
+				else
+				{
+					answer = currentQuestion.Answers["*"];
+				}
+				Singleton<Questions>.Instance.SaveQuestion(
+						Singleton<Register>.Instance.RegistrationId, 
+						currentQuestion.FieldName, 
+						answer.Value!=null ? answer.Value : result, 
+						currentQuestion.Category, 
+						currentQuestion.CategoryId,
+						currentQuestion.Version);
+				switch(answer.Action)
+				{
+					case ActionTypes.Breakpoint:
+						Log.Debug("JobsFragment", "Question Break ");
+						Singleton<Questions>.Instance.Break();
+						break;
+						
+					case ActionTypes.Call:
+						Log.Debug("JobsFragment", "Question Break Call "+answer.ActionValue);
+						Singleton<Questions>.Instance.Break();
+						StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("tel:"+answer.ActionValue)));
+						break;
+						
+					case ActionTypes.GoToQuestion:
+						currentQuestion = Singleton<Questions>.Instance.GetNextQuestion(answer.ActionValue);
+						ShowQuestion(currentQuestion);
+						break;
+						
+					case ActionTypes.LinkOutside:
+						Log.Debug("JobsFragment", "Question Break Link Out "+answer.ActionValue);
+						StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(answer.ActionValue))); 
+						Singleton<Questions>.Instance.Break();
+						break;	
+				}				
+			}
+		}
+
+		#endregion
+	}
+}
