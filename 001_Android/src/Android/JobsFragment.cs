@@ -151,16 +151,16 @@ namespace android
 			PopupQuestionDialog dialogFragment;
 			switch(question.Type)
 			{
-				case QuestionTypes.ListWithTelephony:
-					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.List, question.Text, question.Answers.Keys.ToArray(), this);
+				case QuestionTypes.Radio:
+					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.Radio, question.Text, question.Answers.Keys.ToArray(), this);
 					break;
 					
-				case QuestionTypes.ListWithoutTelephony:
-					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.ListWithoutTelephony, question.Text, question.Answers.Keys.ToArray(), this);
+				case QuestionTypes.DropDown:
+					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.Select, question.Text, question.Answers.Keys.ToArray(), this);
 					break;
 					
 				default:
-					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.FreeText, question.Text, this);
+					dialogFragment = new PopupQuestionDialog (Activity, PopupQuestionModes.Text, question.Text, this);
 					break;											
 			}			
 
@@ -218,7 +218,7 @@ namespace android
 						currentQuestion.Version);
 				switch(answer.Action)
 				{
-					case ActionTypes.Breakpoint:
+					case ActionTypes.Break:
 						Log.Debug("JobsFragment", "Question Break ");
 						Singleton<Questions>.Instance.Break();
 						break;
@@ -229,12 +229,12 @@ namespace android
 						StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("tel:"+answer.ActionValue)));
 						break;
 						
-					case ActionTypes.GoToQuestion:
+					case ActionTypes.Continue:
 						currentQuestion = Singleton<Questions>.Instance.GetNextQuestion(answer.ActionValue);
 						ShowQuestion(currentQuestion);
 						break;
 						
-					case ActionTypes.LinkOutside:
+					case ActionTypes.LinkOut:
 						Log.Debug("JobsFragment", "Question Break Link Out "+answer.ActionValue);
 						StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(answer.ActionValue))); 
 						Singleton<Questions>.Instance.Break();

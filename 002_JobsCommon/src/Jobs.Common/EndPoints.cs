@@ -14,7 +14,7 @@ namespace Jobs.Common
 {
 	static class EndPoints
 	{
-		static string _baseUrl = "https://service.example/api-v2/";
+		static string _baseUrl = Environment.GetEnvironmentVariable ("JOBS_API_URL") ?? "https://service.example/api-v2/";
 		static string _register = "register/";
 		static string _feed = "feed/";
 		static string _recover = "recover/";
@@ -68,6 +68,35 @@ namespace Jobs.Common
 			return await Helper<RegistrationResponse>.GenericPost (_baseUrl + _register, data);
 		}
 		
+		// returns the registration as the service keeps it; the register's tokens and alert settings go with the profile
+		public static async Task<RegistrationResponse> NewUserProfile (string registrationId, string lastName, string firstName,
+			string zip, string title, byte[] image, string cellState, string mobileCarrier, string deviceId, string cellPhone,
+			string verifyCode, bool notifyByEmail, int maxJobChange, int maxAlertDays, string email)
+		{
+			var register = Singleton<Register>.Instance;
+			var data = new Dictionary<string, object> ();
+			data ["RegistrationId"] = registrationId;
+			data ["LastName"] = lastName;
+			data ["FirstName"] = firstName;
+			data ["Zip"] = zip;
+			data ["Title"] = title;
+			data ["Image"] = image;
+			data ["CellState"] = cellState;
+			data ["MobileCarrier"] = mobileCarrier;
+			data ["DeviceId"] = deviceId;
+			data ["CellPhone"] = cellPhone;
+			data ["VerifyCode"] = verifyCode;
+			data ["NotifyByEmail"] = notifyByEmail;
+			data ["MaxJobChange"] = maxJobChange;
+			data ["MaxAlertDays"] = maxAlertDays;
+			data ["Email"] = email;
+			data ["Tokens"] = register.Tokens;
+			data ["AlertPush"] = register.LocalSave.AlertPush;
+			data ["AlertText"] = register.LocalSave.AlertText;
+			data ["AlertEmail"] = register.LocalSave.AlertEmail;
+			return await Register (data);
+		}
+
 		// returns (code, result)
 		public static async Task<Tuple<int, RecoverResponse>> Recover (string email, string code = null)
 		{

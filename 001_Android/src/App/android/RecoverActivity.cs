@@ -33,7 +33,7 @@ namespace android
                         {
                             progress.Visibility = ViewStates.Gone;
 
-                            if (responseCode == Register.RecoverCodes.NoResponse)
+                            if (responseCode == Register.RecoverCodes.Failed)
                             {
                                 Singleton<Localization>.Instance.Alert(
                                     this,
@@ -51,7 +51,7 @@ namespace android
                                     "~Ok");
                             }
 
-                            if (responseCode == Register.RecoverCodes.ErrorWithCode)
+                            if (responseCode == Register.RecoverCodes.Unauthroized)
                             {
                                 Singleton<Localization>.Instance.Alert(
                                     this,
@@ -72,7 +72,7 @@ namespace android
                         {
                             progress.Visibility = ViewStates.Gone;
 
-                            if (responseCode == Register.RecoverCodes.NoResponse)
+                            if (responseCode == Register.RecoverCodes.Failed)
                             {
                                 Singleton<Localization>.Instance.Alert(
                                     this,
@@ -86,7 +86,7 @@ namespace android
                                 Finish();
                             }
 
-                            if (responseCode == Register.RecoverCodes.ErrorWithCode)
+                            if (responseCode == Register.RecoverCodes.Unauthroized)
                             {
                                 Singleton<Localization>.Instance.Alert(
                                     this,

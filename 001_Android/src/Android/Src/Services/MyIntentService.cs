@@ -53,7 +53,7 @@ namespace io.sellalix.jobs_now_hiring
             var defaults = NotificationDefaults.Sound | NotificationDefaults.Lights;
             var builder = new NotificationCompat.Builder(context)
                 .SetContentTitle(title)
-                .SetSmallIcon(Resource.Drawable.notification_icon)
+                .SetSmallIcon(android.Resource.Drawable.notification_icon)
                 .SetContentText(message)
                 .SetDefaults((int)defaults)
                 .SetContentIntent(pending_intent);

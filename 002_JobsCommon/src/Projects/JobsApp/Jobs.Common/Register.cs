@@ -1,5 +1,7 @@
 using System.Threading.Tasks;
 using Jobs.Common.Models;
+using Jobs.Models;
+using Nito.AsyncEx;
 
 namespace Jobs.Common
 {
@@ -15,6 +17,7 @@ namespace Jobs.Common
 		private LocalSave _localSave;
 		private Task _currentTask;
 		private readonly AsyncLock _lock = new AsyncLock ();
+		private const int SyncAttempts = 3;
 
 		// used for recovering account status
 		private string _recoveryCode = GetRecoveryCode ();
@@ -92,7 +95,12 @@ namespace Jobs.Common
 
 		public async void Recover (string email, string code, System.Action<RecoverCodes> callback)
 		{
-			var ret = await EndPoints.Recover(email, code);
+			System.Tuple<int, RecoverResponse> ret;
+			try {
+				ret = await EndPoints.Recover(email, code);
+			} catch (System.Exception) {
+				ret = System.Tuple.Create<int, RecoverResponse> (0, null);
+			}
 			if (ret.Item1 == 401) {
 				if (callback != null)
 					callback (RecoverCodes.Unauthroized);
@@ -118,10 +126,15 @@ namespace Jobs.Common
 		{
 			// only one running save at one time
 			using (await _lock.LockAsync ()) {
-				using (var file = System.IO.File.CreateText (FileName)) {
-					_localSave.SaveProfile (file);
-					HaveProfile = true;
-				}
+				WriteProfile ();
+			}
+		}
+
+		private void WriteProfile ()
+		{
+			using (var file = System.IO.File.CreateText (FileName)) {
+				_localSave.SaveProfile (file);
+				HaveProfile = true;
 			}
 		}
 
@@ -148,19 +161,27 @@ namespace Jobs.Common
 		/// <param name="updateWith">Update with.</param>
 		public async Task UpdateProfile (System.Action<LocalSave> updateWith = null, System.Action<bool> onComplete = null)
 		{
+			RegistrationResponse ret = null;
 			// only one running save at one time
 			using (await _lock.LockAsync ()) {
-				// try to synchronize with the remote client
-				var ret = await EndPoints.NewUserProfile(_localSave.RegistrationId, _localSave.Profile.LastName, 
+				if (updateWith != null)
+					updateWith (_localSave);
+				WriteProfile ();
+				// try to synchronize with the remote client, a few times at most
+				for (int attempt = 0; ret == null && attempt < SyncAttempts; attempt++) {
+					try {
+						ret = await EndPoints.NewUserProfile(_localSave.RegistrationId, _localSave.Profile.LastName, 
                       _localSave.Profile.FirstName, _localSave.Profile.ZipCode, _localSave.Profile.Title,
                       _localSave.Profile.Image.Length == 0 ? null : _localSave.Profile.Image, _localSave.Profile.CellState, _localSave.Profile.MobileCarrier,
 	                  CommonApp.Settings.DeviceId, _localSave.Profile.CellPhone, _localSave.Profile.VerifyCode, _localSave.Profile.NotifyByEmail,
                       _localSave.Profile.MaxJobChange, _localSave.Profile.MaxAlertDays, _localSave.Profile.Email);
+					} catch (System.Exception) {
+					}
+				}
 			    if (ret != null) {
     				if (_localSave.LastDownloadedRegistration == null || _localSave.RegistrationId == _localSave.LastDownloadedRegistration.RegistrationId) {
     					// if this happens there couldn't have been another save while we were w8ing
     					_localSave.MergeSave (ret);
-                        UpdateProfile(); // calls Updateprofile again so it is uploaded
     				} else {
     					// if this happens there was another save while we we w8ing
     					// resynchronize with the downloaded copy
@@ -170,15 +191,12 @@ namespace Jobs.Common
                         _localSave.Profile.MobileCarrier = _localSave.LastDownloadedRegistration.MobileCarrier;
                         _localSave.Profile.Email = _localSave.LastDownloadedRegistration.Email;
     					_localSave.MergeSave (_localSave.LastDownloadedRegistration);
-				        UpdateProfile (); // calls Updateprofile again so it is complete
     				}
-                } else { // failed to update profile - try again
-                    UpdateProfile ();
-			    }
-                ret = null;
+					WriteProfile ();
+                }
 			}
 		    if (onComplete != null)
-				onComplete (true);
+				onComplete (ret != null);
 		}
 	}
 }

@@ -34,5 +34,17 @@ namespace Jobs.Models
 	{
 		public string Result { get; set; }
 		public string RegistrationId { get; set; }
+		public string Zip { get; set; }
+		public string MobileCarrier { get; set; }
+		public string Email { get; set; }
+	}
+
+	public class RecoverResponse
+	{
+		public string RegistrationId { get; set; }
+		public string FirstName { get; set; }
+		public string LastName { get; set; }
+		public string Email { get; set; }
+		public string Zip { get; set; }
 	}
 }
