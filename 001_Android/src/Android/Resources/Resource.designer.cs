@@ -1185,6 +1185,9 @@ namespace android
 			// aapt resource value: 0x7f020086
 			public const int powered_by_google_light = 2130837638;
 			
+			// aapt resource value: 0x7f020087
+			public const int notification_icon = 2130837639;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1690,6 +1693,126 @@ namespace android
 			// aapt resource value: 0x7f05009f
 			public const int zipCodeRegisterProgress = 2131034271;
 			
+			// aapt resource value: 0x7f0500a4
+			public const int abstractText = 2131034276;
+			
+			// aapt resource value: 0x7f0500a5
+			public const int adView1 = 2131034277;
+			
+			// aapt resource value: 0x7f0500a6
+			public const int cellPhone = 2131034278;
+			
+			// aapt resource value: 0x7f0500a7
+			public const int code = 2131034279;
+			
+			// aapt resource value: 0x7f0500a8
+			public const int company = 2131034280;
+			
+			// aapt resource value: 0x7f0500a9
+			public const int continueButton = 2131034281;
+			
+			// aapt resource value: 0x7f0500aa
+			public const int date = 2131034282;
+			
+			// aapt resource value: 0x7f0500ab
+			public const int email = 2131034283;
+			
+			// aapt resource value: 0x7f0500ac
+			public const int feed = 2131034284;
+			
+			// aapt resource value: 0x7f0500ad
+			public const int firstName = 2131034285;
+			
+			// aapt resource value: 0x7f0500ae
+			public const int forgotCodeButton = 2131034286;
+			
+			// aapt resource value: 0x7f0500af
+			public const int groupText = 2131034287;
+			
+			// aapt resource value: 0x7f0500b0
+			public const int itemText = 2131034288;
+			
+			// aapt resource value: 0x7f0500b1
+			public const int itemValue = 2131034289;
+			
+			// aapt resource value: 0x7f0500b2
+			public const int jobsCriteria = 2131034290;
+			
+			// aapt resource value: 0x7f0500b3
+			public const int jobsListView = 2131034291;
+			
+			// aapt resource value: 0x7f0500b4
+			public const int jobsLocation = 2131034292;
+			
+			// aapt resource value: 0x7f0500b5
+			public const int jobTitle = 2131034293;
+			
+			// aapt resource value: 0x7f0500b6
+			public const int jobView = 2131034294;
+			
+			// aapt resource value: 0x7f0500b7
+			public const int lastName = 2131034295;
+			
+			// aapt resource value: 0x7f0500b8
+			public const int list = 2131034296;
+			
+			// aapt resource value: 0x7f0500b9
+			public const int privacy = 2131034297;
+			
+			// aapt resource value: 0x7f0500ba
+			public const int profileCellPhone = 2131034298;
+			
+			// aapt resource value: 0x7f0500bb
+			public const int profileCode = 2131034299;
+			
+			// aapt resource value: 0x7f0500bc
+			public const int profileContinue = 2131034300;
+			
+			// aapt resource value: 0x7f0500bd
+			public const int profileContinuePadding = 2131034301;
+			
+			// aapt resource value: 0x7f0500be
+			public const int profileEmail = 2131034302;
+			
+			// aapt resource value: 0x7f0500bf
+			public const int profileFirstName = 2131034303;
+			
+			// aapt resource value: 0x7f0500c0
+			public const int profileLastName = 2131034304;
+			
+			// aapt resource value: 0x7f0500c1
+			public const int profileResendCode = 2131034305;
+			
+			// aapt resource value: 0x7f0500c2
+			public const int profileResendCodePadding = 2131034306;
+			
+			// aapt resource value: 0x7f0500c3
+			public const int profileVerifyCode = 2131034307;
+			
+			// aapt resource value: 0x7f0500c4
+			public const int profileVerifyCodePadding = 2131034308;
+			
+			// aapt resource value: 0x7f0500c5
+			public const int profileVerifyCodeText = 2131034309;
+			
+			// aapt resource value: 0x7f0500c6
+			public const int progress = 2131034310;
+			
+			// aapt resource value: 0x7f0500c7
+			public const int recover = 2131034311;
+			
+			// aapt resource value: 0x7f0500c8
+			public const int recoverButton = 2131034312;
+			
+			// aapt resource value: 0x7f0500c9
+			public const int update = 2131034313;
+			
+			// aapt resource value: 0x7f0500ca
+			public const int updateProfile = 2131034314;
+			
+			// aapt resource value: 0x7f0500cb
+			public const int zipCode = 2131034315;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1856,6 +1979,30 @@ namespace android
 			
 			// aapt resource value: 0x7f03002c
 			public const int ZipCode = 2130903084;
+			
+			// aapt resource value: 0x7f03002d
+			public const int alertitems_item_switch = 2130903085;
+			
+			// aapt resource value: 0x7f03002e
+			public const int alertitems_item_toggle = 2130903086;
+			
+			// aapt resource value: 0x7f03002f
+			public const int alerts_fragment = 2130903087;
+			
+			// aapt resource value: 0x7f030030
+			public const int alerts_item_group = 2130903088;
+			
+			// aapt resource value: 0x7f030031
+			public const int job = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public const int JobsList = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int myprofile_fragment = 2130903091;
+			
+			// aapt resource value: 0x7f030034
+			public const int MyProfileEditor = 2130903092;
 			
 			static Layout()
 			{
