@@ -7,7 +7,7 @@ namespace Jobs.Common
 	/// </summary>
 	public class Singleton<T> where T : class
 	{
-		static readonly Lazy<T> _instance = new Lazy<T> (() => (T)Activator.CreateInstance (typeof(T), true));
+		static Lazy<T> _instance = new Lazy<T> (() => (T)Activator.CreateInstance (typeof(T), true));
 
 		public static T Instance
 		{
