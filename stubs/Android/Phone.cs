@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using DiagnosticListener = System.Diagnostics.DiagnosticListener;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -69,6 +70,7 @@ namespace StandIn
 			{
 				if (_ui == null)
 				{
+					DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
 					_ui = new Thread(Loop) { IsBackground = true, Name = "UI" };
 					_ui.Start();
 				}
@@ -102,7 +104,7 @@ namespace StandIn
 			Settle();
 		}
 
-		// Returns once the UI thread and the service worker have had nothing to do for 300 ms (10 s at most).
+		// Returns once the UI thread and the service worker have had nothing to do, and no HTTP request was in flight, for 300 ms (10 s at most).
 		public static void Settle()
 		{
 			var end = Environment.TickCount64 + 10000;
@@ -248,7 +250,7 @@ namespace StandIn
 			var dialog = Dialog;
 			if (dialog != null)
 			{
-				screen.AppendLine("-- dialog: " + dialog.Title + " --");
+				screen.AppendLine("-- dialog" + (string.IsNullOrEmpty(dialog.Title) ? "" : ": " + dialog.Title) + " --");
 				if (!string.IsNullOrEmpty(dialog.Message))
 				{
 					screen.AppendLine(dialog.Message);
@@ -446,7 +448,7 @@ namespace StandIn
 		{
 			e = e is TargetInvocationException t ? t.InnerException : e;
 			Crashes.Add(e);
-			_news.Add("crash: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n')[0].Trim());
+			_news.Add("crash: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => !l.StartsWith("at System.")));
 		});
 
 		internal static void Toast(string text) => Ui(() =>
@@ -540,6 +542,38 @@ namespace StandIn
 						Crash(e);
 					}
 				}, TaskScheduler.Default);
+			}
+		}
+
+		// Counts the HTTP requests in flight as work to settle.
+		class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+		{
+			public void OnNext(DiagnosticListener listener)
+			{
+				if (listener.Name == "HttpHandlerDiagnosticListener")
+				{
+					listener.Subscribe(this);
+				}
+			}
+
+			public void OnNext(KeyValuePair<string, object> e)
+			{
+				if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+				{
+					Interlocked.Increment(ref _pending);
+				}
+				else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+				{
+					Interlocked.Decrement(ref _pending);
+				}
+			}
+
+			public void OnError(Exception error)
+			{
+			}
+
+			public void OnCompleted()
+			{
 			}
 		}
 

@@ -346,11 +346,14 @@ namespace Android.Widget
 			_onScroll = l;
 		}
 
-		public void SetSelectionAfterHeaderView()
+		// Scrolls so that the row is the first shown, as far as the list goes.
+		public void SetSelection(int position)
 		{
-			First = 0;
+			First = position;
 			RequestLayout();
 		}
+
+		public void SetSelectionAfterHeaderView() => SetSelection(0);
 
 		internal virtual int RowCount => _adapter?.Count ?? 0;
 
