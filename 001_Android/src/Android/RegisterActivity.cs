@@ -235,7 +235,7 @@ namespace android
 					try
 					{
 						var code = int.Parse(text);
-						return code >= 10000 && code < 99999;
+						return code >= 10000 && code <= 99999;
 					}
 					catch
 					{
