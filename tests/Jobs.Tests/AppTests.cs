@@ -1,0 +1,347 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using Android.Support.V4.View;
+using Android.Webkit;
+using Android.Widget;
+using android;
+using Jobs.Common;
+using Jobs.Common.Models;
+using Jobs.Models.Feed;
+using StandIn;
+using Xunit;
+
+namespace Jobs.Tests
+{
+	// The app's jobs, as a user does them on the phone.
+	public class AppTests
+	{
+		[Fact]
+		public void StartOfANewUserOpensTheZipCodeScreenAndRegistersTheDevice ()
+		{
+			App.Launch ();
+
+			Assert.IsType<ZipCodeActivity> (Phone.Top);
+			Assert.True (Phone.WaitFor (() => Register.Instance.RegistrationId != null, 5000));
+			Assert.Equal ("1.0", Register.Instance.Tokens ["appVersion"]);
+			Assert.True (Phone.WaitFor (() => new[] { "AdvertisingId", "AndroidId", "MacAddress", "IMEI", "androidGCMAddress" }
+				.All (Register.Instance.Tokens.ContainsKey), 5000));
+		}
+
+		[Fact]
+		public void StartOfARegisteredUserShowsTheTabs ()
+		{
+			App.Launch (App.Registered ());
+
+			Assert.IsType<MainActivity> (Phone.Top);
+			var pager = (ViewPager)Phone.Find ("pager");
+			Assert.Equal (new[] { "Jobs", "My Profile", "Alerts" },
+				Enumerable.Range (0, 3).Select (i => pager.Adapter.GetPageTitleFormatted (i).ToString ()));
+			Assert.NotNull (Phone.Find ("jobsListView"));
+		}
+
+		[Fact]
+		public void RemindersComeOnTheFirstThirdFifthAndSeventhDay ()
+		{
+			App.Launch (App.Registered ());
+
+			Phone.Later (TimeSpan.FromHours (23));
+			Assert.Empty (Phone.Notifications);
+			var days = new[] { "today", "waiting for you", "hiring now", "a week" };
+			for (int i = 0; i < days.Length; i++) {
+				Phone.Later (TimeSpan.FromDays (i == 0 ? 1 : 2));
+				Assert.True (Phone.WaitFor (() => Phone.Notifications.Count == i + 1, 5000));
+				Assert.Equal ("Jobs Now Hiring", Phone.Notifications [i].Title);
+				Assert.Contains (days [i], Phone.Notifications [i].Text);
+			}
+		}
+
+		[Fact]
+		public void PushMessageBecomesANotification ()
+		{
+			App.Launch (App.Registered ());
+
+			Phone.Push ("New jobs", "Five new barista jobs near you");
+
+			Assert.True (Phone.WaitFor (() => Phone.Notifications.Any (n => n.Title == "New jobs" && n.Text == "Five new barista jobs near you"), 5000));
+		}
+
+		[Fact]
+		public void ZipCodeIsCheckedSavedAndCountsTheJobsNearIt ()
+		{
+			App.Launch ();
+
+			Phone.Type ("zipCode", "1234");
+			Phone.Key ("zipCode");
+			Assert.Equal ("Enter a valid 5-digit zip code", App.Error ("zipCode"));
+
+			Phone.Type ("zipCode", "10001");
+			Phone.Tap ("continueButton");
+			Assert.IsType<RegisterActivity> (Phone.Top);
+			Assert.Equal ("There are 24 jobs in your area", App.Text ("jobsInArea"));
+			Assert.Equal ("10001", Register.Instance.Profile.ZipCode);
+		}
+
+		[Fact]
+		public void ZipCodeScreenOffersRetryWhileTheServiceIsDown ()
+		{
+			App.ServiceDown (() => {
+				App.Launch ();
+				Assert.Equal ("We could not reach the Jobs Now Hiring service. Please check your connection and try again.", Phone.Dialog.Message);
+				Assert.Equal (new[] { "Retry" }, Phone.DialogButtons);
+			});
+
+			Phone.Tap ("Retry");
+			Assert.Null (Phone.Dialog);
+			Assert.NotNull (Register.Instance.RegistrationId);
+		}
+
+		static void RegisterUpToTheCode (string cellPhone)
+		{
+			App.Launch ();
+			Phone.Type ("zipCode", "10001");
+			Phone.Tap ("continueButton");
+			Phone.Type ("profileFirstName", "Ann");
+			Phone.Type ("profileLastName", "Lee");
+			Phone.Type ("profileEmail", "ann.lee@mail");
+			Phone.Tap ("profileContinue");
+			Assert.Equal ("Enter a valid email address", App.Error ("profileEmail"));
+			Phone.Type ("profileEmail", "ann.lee@mail.example");
+			Phone.Type ("profileCellPhone", cellPhone);
+			Phone.Tap ("profileContinue");
+			Assert.Equal (new[] { "Cancel", "Text me", "Call me" }, Phone.DialogButtons);
+		}
+
+		[Fact]
+		public void RegistrationTextsACodeAndVerifiesIt ()
+		{
+			RegisterUpToTheCode ("212-555-0147");
+			Phone.Tap ("Text me");
+			Assert.Contains ("Sending your code...", Phone.Toasts);
+			var code = App.LastCode ("text to 212-555-0147");
+
+			Phone.Type ("profileCode", code == "12345" ? "54321" : "12345");
+			Phone.Tap ("profileVerifyCode");
+			Assert.Equal ("That code is not the one we sent you.", Phone.Dialog.Message);
+			Phone.Tap ("Ok");
+
+			Phone.Type ("profileCode", code);
+			Phone.Tap ("profileVerifyCode");
+			Assert.IsType<MainActivity> (Phone.Top);
+			Assert.True (Register.Instance.Profile.Validated);
+			Assert.Equal ("ann.lee@mail.example", Register.Instance.Profile.Email);
+		}
+
+		[Fact]
+		public void RegistrationCodeCanBeResentByEmail ()
+		{
+			RegisterUpToTheCode ("212-555-0148");
+			Phone.Tap ("Call me");
+			App.LastCode ("call to 212-555-0148");
+
+			Phone.Tap ("profileResendCode");
+			Phone.Tap ("Cancel");
+			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
+			Assert.Equal (new[] { "Cancel", "Email me" }, Phone.DialogButtons);
+			Phone.Tap ("Email me");
+			Phone.Type ("profileCode", App.LastCode ("email to ann.lee@mail.example"));
+			Phone.Tap ("profileVerifyCode");
+			Assert.IsType<MainActivity> (Phone.Top);
+		}
+
+		[Fact]
+		public void CellPhoneValidationChecksTheCodeThatWasSent ()
+		{
+			App.Launch (App.Registered ());
+			Phone.Top.StartActivity (new Intent (Phone.Top, typeof (ValidateCellPhoneActivity)));
+			Phone.Settle ();
+			Register.Instance.Profile.Validated = false;
+			Register.Instance.SendRecoveryCode ("212-555-0149", "text", (sent) => { });
+			var code = App.LastCode ("text to 212-555-0149");
+
+			Phone.Type ("code", code == "12345" ? "54321" : "12345");
+			Phone.Tap ("continueButton");
+			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
+			Assert.Equal ("That code is not the one we sent you.", Phone.Dialog.Message);
+			Phone.Tap ("Ok");
+
+			Phone.Type ("code", code);
+			Phone.Key ("code");
+			Assert.True (Phone.WaitFor (() => Phone.Top is MainActivity, 3000));
+			Assert.True (Register.Instance.Profile.Validated);
+		}
+
+		[Fact]
+		public void RecoveryEmailsACodeThatRestoresTheAccount ()
+		{
+			var account = App.Registered ();
+			App.Launch (account);
+			Assert.True (Phone.WaitFor (() => Register.Instance.RegistrationId != null, 5000));
+			var id = Register.Instance.RegistrationId;
+
+			App.Launch ();
+			Phone.Tap ("recover");
+			Assert.IsType<RecoverActivity> (Phone.Top);
+			Phone.Type ("email", "nobody@mail.example");
+			Phone.Tap ("forgotCodeButton");
+			Assert.Equal ("That email and code don't match an account.", Phone.Dialog.Message);
+			Phone.Tap ("OK");
+
+			Phone.Type ("email", account.Profile.Email);
+			Phone.Tap ("forgotCodeButton");
+			Assert.Equal ("We emailed you a code to recover your account.", Phone.Dialog.Message);
+			Phone.Tap ("Ok");
+			var code = App.LastCode ("email to " + account.Profile.Email);
+			Phone.Type ("recoverCode", code == "12345" ? "54321" : "12345");
+			Phone.Tap ("recoverButton");
+			Assert.Equal ("That email and code don't match an account.", Phone.Dialog.Message);
+			Phone.Tap ("OK");
+
+			Phone.Type ("recoverCode", code);
+			Phone.Tap ("recoverButton");
+			Assert.Equal (id, Register.Instance.RegistrationId);
+			Assert.True (Phone.WaitFor (() => Phone.Top is RegisterActivity, 5000));
+			Assert.Equal ("Ann", App.Text ("profileFirstName"));
+		}
+
+		// the user scrolls the list down to the row
+		static void Scroll (ListView list, int row)
+		{
+			Phone.Top.RunOnUiThread (() => list.SetSelection (row));
+			Phone.Settle ();
+		}
+
+		[Fact]
+		public void JobsTabPagesThroughTheFeedAndSearchesAgainWhenAFieldChanges ()
+		{
+			App.Launch (App.Registered ());
+			var list = (ListView)Phone.Find ("jobsListView");
+			Assert.Equal (11, list.Adapter.Count);
+
+			Scroll (list, 10);
+			Assert.Equal (21, list.Adapter.Count);
+			Scroll (list, 20);
+			Assert.Equal (25, list.Adapter.Count);
+			Scroll (list, 24);
+			Assert.Equal (25, list.Adapter.Count);
+
+			Phone.Type ("jobsCriteria", "barista");
+			Phone.Key ("jobsCriteria");
+			var jobs = (BaseAdapter<Job>)list.Adapter;
+			Assert.Equal (2, jobs.Count);
+			Assert.Equal ("Barista", jobs [0].jobtitle);
+
+			Phone.Type ("jobsLocation", "Seattle");
+			Phone.Key ("jobsLocation");
+			Assert.Equal (2, jobs.Count);
+			Assert.Equal ("Seattle, WA", jobs [0].formattedLocation);
+			Assert.Equal (new[] { "Seattle", "10001" }, Register.Instance.LocalMRU.LocationMRU.GetMRUList ());
+			Assert.Equal ("barista", Register.Instance.LocalMRU.CriteriaMRU.GetMRU ());
+		}
+
+		[Fact]
+		public void TappingAJobOpensItsPage ()
+		{
+			App.Launch (App.Registered ());
+			var job = ((BaseAdapter<Job>)((ListView)Phone.Find ("jobsListView")).Adapter) [0];
+
+			Phone.Tap ("jobsListView", 0);
+
+			Assert.IsType<ViewJobActivity> (Phone.Top);
+			Assert.Equal (job.url, ((WebView)Phone.Find ("jobView")).Url);
+		}
+
+		static void Answer (string label, string id, int item = -1)
+		{
+			Assert.True (Phone.WaitFor (() => Phone.Dialog != null && App.Text ("label") == label, 5000), label);
+			if (item < 0)
+				Phone.Tap (id);
+			else
+				Phone.Tap (id, item);
+			Phone.Tap ("Continue");
+		}
+
+		[Fact]
+		public void QuestionsPopUpAsRadioDropDownAndTextAndAreKept ()
+		{
+			var folder = App.NewUser (App.Registered ());
+			Phone.Launch (typeof (MainActivity).Assembly, folder);
+
+			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 5000));
+			Phone.Tap ("Continue");
+			Assert.Equal ("Are you currently employed?", App.Text ("label"));
+			Answer ("Are you currently employed?", "radioButton1");
+			Answer ("Would you like a career advisor to call you now?", "radioButton2");
+			Answer ("How far are you willing to commute for a new job?", "spinner1", 2);
+			Assert.True (Phone.WaitFor (() => Phone.Find ("editText1") != null, 5000));
+			Phone.Tap ("Continue");
+			Assert.NotNull (Phone.Find ("editText1"));
+			Phone.Type ("editText1", "12 Main St");
+			Phone.Tap ("Continue");
+			Answer ("Do you want to work part time or full time?", "radioButton2");
+
+			Assert.Null (Phone.Dialog);
+			var history = File.ReadAllText (Path.Combine (folder, "Documents", "questionHistory.json"));
+			Assert.Contains ("12 Main St", history);
+			Assert.Contains ("fulltime", history);
+		}
+
+		[Fact]
+		public void QuestionAnswersJumpLinkOutCallAndStop ()
+		{
+			App.Launch (App.Registered ());
+			Answer ("Are you currently employed?", "radioButton2");
+			Answer ("How far are you willing to commute for a new job?", "spinner1", 3);
+			Assert.Contains ("http://relocate.example/guide", Phone.HandedOut);
+			Assert.False (Phone.WaitFor (() => Phone.Dialog != null, 2500));
+
+			App.Launch (App.Registered ());
+			Answer ("Are you currently employed?", "radioButton1");
+			Answer ("Would you like a career advisor to call you now?", "radioButton1");
+			Assert.Contains ("tel:5550100199", Phone.HandedOut);
+			Assert.False (Phone.WaitFor (() => Phone.Dialog != null, 2500));
+		}
+
+		[Fact]
+		public void MyProfileIsCheckedSavedAndSynced ()
+		{
+			App.Launch (App.Registered ());
+			Phone.Tab (1);
+
+			Phone.Type ("email", "ann.lee@mail");
+			Phone.Tap ("updateProfile");
+			Assert.Equal ("Enter a valid email address", App.Error ("email"));
+
+			Phone.Type ("email", "ann.new@mail.example");
+			Phone.Type ("zipCode", "60601");
+			Phone.Tap ("updateProfile");
+			Assert.Null (Phone.Dialog);
+			using (var file = File.OpenText (Path.Combine (Environment.GetEnvironmentVariable ("HOME"), "Documents", "localsave.json"))) {
+				var saved = LocalSave.LoadProfile (file);
+				Assert.Equal ("ann.new@mail.example", saved.Profile.Email);
+				Assert.Equal ("60601", saved.Profile.ZipCode);
+				Assert.Equal (Register.Instance.RegistrationId, saved.RegistrationId);
+			}
+		}
+
+		[Fact]
+		public void AlertSwitchesAreSavedAndSynced ()
+		{
+			App.Launch (App.Registered ());
+			Phone.Tab (2);
+
+			Phone.Tap ("list", 1);
+			Phone.Tap ("list", 3);
+			Phone.Tap ("list", 4);
+			Phone.Tap ("update");
+
+			var save = Register.Instance.LocalSave;
+			Assert.False (save.AlertPush.NewListings);
+			Assert.True (save.AlertPush.RelatedOffers);
+			Assert.False (save.AlertText.NewListings);
+			Assert.True (save.AlertEmail.NewListings);
+			Assert.Null (Phone.Dialog);
+		}
+	}
+}
