@@ -316,7 +316,7 @@ namespace Android.Widget
 	// Shows a window of 8 rows from its first visible row, laid out on the UI thread after a change, as Android does.
 	public class ListView : AbsListView
 	{
-		internal const int Window = 8;
+		internal const int ShownRows = 8;
 		BaseAdapter _adapter;
 		IOnScrollListener _onScroll;
 		bool _laidOut = true;
@@ -376,8 +376,8 @@ namespace Android.Widget
 		internal virtual void Fill()
 		{
 			int count = RowCount;
-			First = Math.Max(0, Math.Min(First, count - Window));
-			for (int i = First; i < Math.Min(count, First + Window); i++)
+			First = Math.Max(0, Math.Min(First, count - ShownRows));
+			for (int i = First; i < Math.Min(count, First + ShownRows); i++)
 			{
 				AddView(_adapter.GetView(i, null, this));
 			}
@@ -387,9 +387,9 @@ namespace Android.Widget
 		// Scrolls so that the row is in view, then clicks it.
 		internal virtual void TapRow(int position)
 		{
-			if (position < First || position >= First + Window)
+			if (position < First || position >= First + ShownRows)
 			{
-				First = position < First ? position : position - Window + 1;
+				First = position < First ? position : position - ShownRows + 1;
 				Layout();
 			}
 			RaiseItemClick(position);
