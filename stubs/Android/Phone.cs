@@ -374,9 +374,15 @@ namespace StandIn
 				{
 					Crash(e);
 				}
-				Interlocked.Exchange(ref _busyUntil, Environment.TickCount64 + 300);
-				Interlocked.Decrement(ref _pending);
+				Done();
 			}
+		}
+
+		// One piece of work is done: the phone settles 300 ms after the last one.
+		static void Done()
+		{
+			Interlocked.Exchange(ref _busyUntil, Environment.TickCount64 + 300);
+			Interlocked.Decrement(ref _pending);
 		}
 
 		internal static void Post(Action action)
@@ -564,7 +570,7 @@ namespace StandIn
 				}
 				else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
 				{
-					Interlocked.Decrement(ref _pending);
+					Done();
 				}
 			}
 
@@ -592,7 +598,7 @@ namespace StandIn
 
 			public override void OperationStarted() => Interlocked.Increment(ref _pending);
 
-			public override void OperationCompleted() => Interlocked.Decrement(ref _pending);
+			public override void OperationCompleted() => Done();
 		}
 	}
 }
