@@ -47,7 +47,7 @@ namespace Start
 				case "key" when rest != "":
 					Phone.Key(rest);
 					return true;
-				case "tap" when parts.Length == 2 && !parts[0].Contains(' ') && int.TryParse(parts[1], out var n):
+				case "tap" when parts.Length == 2 && int.TryParse(parts[1], out var n):
 					Phone.Tap(parts[0], n);
 					return true;
 				case "tap" when rest != "":
