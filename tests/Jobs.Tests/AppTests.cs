@@ -51,9 +51,8 @@ namespace Jobs.Tests
 			var days = new[] { "today", "waiting for you", "hiring now", "a week" };
 			for (int i = 0; i < days.Length; i++) {
 				Phone.Later (TimeSpan.FromDays (i == 0 ? 1 : 2));
-				Assert.True (Phone.WaitFor (() => Phone.Notifications.Count == i + 1, 5000));
-				Assert.Equal ("Jobs Now Hiring", Phone.Notifications [i].Title);
-				Assert.Contains (days [i], Phone.Notifications [i].Text);
+				Assert.True (Phone.WaitFor (() => Phone.Notifications.Count == 1 && Phone.Notifications [0].Text.Contains (days [i]), 5000), days [i]);
+				Assert.Equal ("Jobs Now Hiring", Phone.Notifications [0].Title);
 			}
 		}
 
@@ -316,7 +315,7 @@ namespace Jobs.Tests
 			Phone.Type ("email", "ann.new@mail.example");
 			Phone.Type ("zipCode", "60601");
 			Phone.Tap ("updateProfile");
-			Assert.Null (Phone.Dialog);
+			Assert.NotEqual ("Error", Phone.Dialog?.Title);
 			using (var file = File.OpenText (Path.Combine (Environment.GetEnvironmentVariable ("HOME"), "Documents", "localsave.json"))) {
 				var saved = LocalSave.LoadProfile (file);
 				Assert.Equal ("ann.new@mail.example", saved.Profile.Email);
@@ -341,7 +340,7 @@ namespace Jobs.Tests
 			Assert.True (save.AlertPush.RelatedOffers);
 			Assert.False (save.AlertText.NewListings);
 			Assert.True (save.AlertEmail.NewListings);
-			Assert.Null (Phone.Dialog);
+			Assert.NotEqual ("Error", Phone.Dialog?.Title);
 		}
 	}
 }

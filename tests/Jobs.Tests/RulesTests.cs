@@ -95,7 +95,7 @@ namespace Jobs.Tests
 		{
 			App.NewUser ();
 			App.ServiceDown (() => Assert.False (Update ((save) => save.Profile.ZipCode = "60601")));
-			Assert.True (Register.Instance.HaveProfile);
+			Assert.False (Register.Instance.HaveProfile);
 			Assert.Null (Register.Instance.RegistrationId);
 
 			Assert.True (Update (null));
@@ -103,6 +103,7 @@ namespace Jobs.Tests
 			Assert.NotNull (id);
 			Assert.True (Update ((save) => save.Profile.FirstName = "Ann"));
 			Assert.Equal (id, Register.Instance.RegistrationId);
+			Assert.True (Register.Instance.HaveProfile);
 			using (var file = File.OpenText (Path.Combine (Environment.GetEnvironmentVariable ("HOME"), "Documents", "localsave.json"))) {
 				var saved = LocalSave.LoadProfile (file);
 				Assert.Equal ("60601", saved.Profile.ZipCode);

@@ -127,6 +127,7 @@ namespace Jobs.Common
 			// only one running save at one time
 			using (await _lock.LockAsync ()) {
 				WriteProfile ();
+				HaveProfile = true;
 			}
 		}
 
@@ -134,7 +135,6 @@ namespace Jobs.Common
 		{
 			using (var file = System.IO.File.CreateText (FileName)) {
 				_localSave.SaveProfile (file);
-				HaveProfile = true;
 			}
 		}
 
@@ -166,7 +166,6 @@ namespace Jobs.Common
 			using (await _lock.LockAsync ()) {
 				if (updateWith != null)
 					updateWith (_localSave);
-				WriteProfile ();
 				// try to synchronize with the remote client, a few times at most
 				for (int attempt = 0; ret == null && attempt < SyncAttempts; attempt++) {
 					try {
@@ -192,8 +191,10 @@ namespace Jobs.Common
                         _localSave.Profile.Email = _localSave.LastDownloadedRegistration.Email;
     					_localSave.MergeSave (_localSave.LastDownloadedRegistration);
     				}
-					WriteProfile ();
+					HaveProfile = true;
                 }
+				// the changes are kept here even when the service can't be reached
+				WriteProfile ();
 			}
 		    if (onComplete != null)
 				onComplete (ret != null);
