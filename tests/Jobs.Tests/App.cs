@@ -88,6 +88,12 @@ namespace Jobs.Tests
 			return Regex.Match (Service.Messages.Last (m => m.Contains (to)), @"\b\d{5}\b").Value;
 		}
 
+		// a code of the right form that isn't the one sent
+		public static string Wrong (string code)
+		{
+			return code == "12345" ? "54321" : "12345";
+		}
+
 		public static string Text (string id)
 		{
 			return ((TextView)Phone.Find (id)).Text;

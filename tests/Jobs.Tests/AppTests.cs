@@ -39,6 +39,7 @@ namespace Jobs.Tests
 			Assert.Equal (new[] { "Jobs", "My Profile", "Alerts" },
 				Enumerable.Range (0, 3).Select (i => pager.Adapter.GetPageTitleFormatted (i).ToString ()));
 			Assert.NotNull (Phone.Find ("jobsListView"));
+			Assert.Contains ("adView1: (ad)", Phone.Screen ());
 		}
 
 		[Fact]
@@ -120,7 +121,7 @@ namespace Jobs.Tests
 			Assert.Contains ("Sending your code...", Phone.Toasts);
 			var code = App.LastCode ("text to 212-555-0147");
 
-			Phone.Type ("profileCode", code == "12345" ? "54321" : "12345");
+			Phone.Type ("profileCode", App.Wrong (code));
 			Phone.Tap ("profileVerifyCode");
 			Assert.Equal ("That code is not the one we sent you.", Phone.Dialog.Message);
 			Phone.Tap ("Ok");
@@ -159,7 +160,7 @@ namespace Jobs.Tests
 			Register.Instance.SendRecoveryCode ("212-555-0149", "text", (sent) => { });
 			var code = App.LastCode ("text to 212-555-0149");
 
-			Phone.Type ("code", code == "12345" ? "54321" : "12345");
+			Phone.Type ("code", App.Wrong (code));
 			Phone.Tap ("continueButton");
 			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
 			Assert.Equal ("That code is not the one we sent you.", Phone.Dialog.Message);
@@ -192,7 +193,7 @@ namespace Jobs.Tests
 			Assert.Equal ("We emailed you a code to recover your account.", Phone.Dialog.Message);
 			Phone.Tap ("Ok");
 			var code = App.LastCode ("email to " + account.Profile.Email);
-			Phone.Type ("recoverCode", code == "12345" ? "54321" : "12345");
+			Phone.Type ("recoverCode", App.Wrong (code));
 			Phone.Tap ("recoverButton");
 			Assert.Equal ("That email and code don't match an account.", Phone.Dialog.Message);
 			Phone.Tap ("OK");
