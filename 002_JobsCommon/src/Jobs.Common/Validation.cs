@@ -7,6 +7,9 @@ namespace Jobs.Common
 	/// </summary>
 	public static class Validation
 	{
+		// a letter, then letters, spaces, apostrophes, periods and hyphens
+		const string NamePattern = @"^\p{L}[\p{L} '.-]*$";
+
 		static bool Matches (string text, string pattern)
 		{
 			return text != null && Regex.IsMatch (text, pattern);
@@ -14,12 +17,12 @@ namespace Jobs.Common
 
 		public static bool ValidateFirstName (string text)
 		{
-			return Matches (text, @"^\p{L}[\p{L} '.-]*$");
+			return Matches (text, NamePattern);
 		}
 
 		public static bool ValidateLastName (string text)
 		{
-			return Matches (text, @"^\p{L}[\p{L} '.-]*$");
+			return Matches (text, NamePattern);
 		}
 
 		public static bool ValidateEmail (string text)
