@@ -151,6 +151,63 @@ namespace Jobs.Tests
 		}
 
 		[Fact]
+		public void ReturnKeyMovesOnToTheFirstFieldLeftToFillThenContinues ()
+		{
+			App.Launch ();
+			Phone.Type ("zipCode", "10001");
+			Phone.Tap ("continueButton");
+
+			Phone.Type ("profileFirstName", "Ann");
+			Phone.Type ("profileEmail", "ann.lee@mail.example");
+			Phone.Key ("profileFirstName");
+			Assert.Same (Phone.Find ("profileLastName"), Phone.Top.CurrentFocus);
+			Assert.Null (App.Error ("profileLastName"));
+
+			Phone.Type ("profileLastName", "Lee");
+			Phone.Type ("profileCellPhone", "212-555-0150");
+			Phone.Key ("profileLastName");
+			Assert.Equal (new[] { "Cancel", "Text me", "Call me" }, Phone.DialogButtons);
+		}
+
+		[Fact]
+		public void SignUpScreensAlertWhenTheServiceCannotBeReached ()
+		{
+			const string unreachable = "We could not reach the Jobs Now Hiring service. Please check your connection and try again.";
+			App.Launch ();
+			Phone.Type ("zipCode", "10001");
+			Phone.Tap ("continueButton");
+			Phone.Type ("profileFirstName", "Ann");
+			Phone.Type ("profileLastName", "Lee");
+			Phone.Type ("profileEmail", "ann.lee@mail.example");
+			Phone.Type ("profileCellPhone", "212-555-0151");
+			App.ServiceDown (() => Phone.Tap ("profileContinue"));
+			Assert.Equal (unreachable, Phone.Dialog.Message);
+			Phone.Tap ("Ok");
+
+			Phone.Back ();
+			Phone.Tap ("recover");
+			Phone.Type ("email", "ann.lee@mail.example");
+			App.ServiceDown (() => Phone.Tap ("forgotCodeButton"));
+			Assert.Equal (unreachable, Phone.Dialog.Message);
+		}
+
+		[Fact]
+		public void TabsAlertWhenTheirUpdateCannotReachTheService ()
+		{
+			App.ServiceDown (() => {
+				App.Launch (App.Registered ());
+				Phone.Tab (1);
+				Phone.Tap ("updateProfile");
+				Assert.Equal ("Error", Phone.Dialog.Title);
+				Phone.Tap ("Ok");
+
+				Phone.Tab (2);
+				Phone.Tap ("update");
+				Assert.Equal ("Error", Phone.Dialog.Title);
+			});
+		}
+
+		[Fact]
 		public void CellPhoneValidationChecksTheCodeThatWasSent ()
 		{
 			App.Launch (App.Registered ());
@@ -167,6 +224,13 @@ namespace Jobs.Tests
 			Phone.Tap ("Ok");
 
 			Phone.Type ("code", code);
+			App.ServiceDown (() => {
+				Phone.Key ("code");
+				Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
+			});
+			Assert.Equal ("Error", Phone.Dialog.Title);
+			Phone.Tap ("Ok");
+
 			Phone.Key ("code");
 			Assert.True (Phone.WaitFor (() => Phone.Top is MainActivity, 3000));
 			Assert.True (Register.Instance.Profile.Validated);
@@ -183,6 +247,10 @@ namespace Jobs.Tests
 			App.Launch ();
 			Phone.Tap ("recover");
 			Assert.IsType<RecoverActivity> (Phone.Top);
+			Phone.Type ("email", "nobody");
+			Phone.Tap ("forgotCodeButton");
+			Assert.Equal ("Enter the email address of your account first.", Phone.Dialog.Message);
+			Phone.Tap ("Ok");
 			Phone.Type ("email", "nobody@mail.example");
 			Phone.Tap ("forgotCodeButton");
 			Assert.Equal ("That email and code don't match an account.", Phone.Dialog.Message);

@@ -183,5 +183,31 @@ namespace Jobs.Tests
 			Assert.Equal ("commute", next.FieldName);
 			Assert.Equal (ActionTypes.LinkOut, next.Answers ["20+ Miles"].Action);
 		}
+
+		// an answer kept in the history file, given that many days ago for that version of its question
+		static string Answered (string question, string answer, int daysAgo, int version = 1)
+		{
+			return string.Format ("\"{0}\": {{ \"Answer\": \"{1}\", \"AnswerDate\": \"{2:o}\", \"Version\": {3} }}",
+				question, answer, DateTime.UtcNow.AddDays (-daysAgo), version);
+		}
+
+		static string FirstQuestionAfter (params string[] answered)
+		{
+			App.NewUser ();
+			Register.Instance.Tokens ["appVersion"] = "1.0";
+			File.WriteAllText (Path.Combine (Environment.GetEnvironmentVariable ("HOME"), "Documents", "questionHistory.json"),
+				"{ \"Questions\": { " + string.Join (", ", answered) + " } }");
+			var questions = (Questions)Activator.CreateInstance (typeof (Questions), true);
+			return questions.StartQuestions (null).Result.Item2?.FieldName;
+		}
+
+		[Fact]
+		public void AnswersAreKeptNinetyDaysForTheirVersionAndAKeptBreakStops ()
+		{
+			Assert.Equal ("advisor", FirstQuestionAfter (Answered ("Profile.employed", "1", 89)));
+			Assert.Equal ("employed", FirstQuestionAfter (Answered ("Profile.employed", "1", 91)));
+			Assert.Equal ("employed", FirstQuestionAfter (Answered ("Profile.employed", "1", 1, 0)));
+			Assert.Null (FirstQuestionAfter (Answered ("Profile.employed", "0", 1), Answered ("Preferences.commute", "none", 1)));
+		}
 	}
 }
