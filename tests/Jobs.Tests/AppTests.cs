@@ -17,6 +17,8 @@ namespace Jobs.Tests
 	// The app's jobs, as a user does them on the phone.
 	public class AppTests
 	{
+		const string Unreachable = "We could not reach the Jobs Now Hiring service. Please check your connection and try again.";
+
 		[Fact]
 		public void StartOfANewUserOpensTheZipCodeScreenAndRegistersTheDevice ()
 		{
@@ -67,6 +69,14 @@ namespace Jobs.Tests
 			Assert.True (Phone.WaitFor (() => Phone.Notifications.Any (n => n.Title == "New jobs" && n.Text == "Five new barista jobs near you"), 5000));
 		}
 
+		// registration opens once the service has saved the zip code and counted its jobs
+		static void ContinueWithZipCode ()
+		{
+			Phone.Type ("zipCode", "10001");
+			Phone.Tap ("continueButton");
+			Assert.True (Phone.WaitFor (() => Phone.Top is RegisterActivity, 5000));
+		}
+
 		[Fact]
 		public void ZipCodeIsCheckedSavedAndCountsTheJobsNearIt ()
 		{
@@ -76,9 +86,7 @@ namespace Jobs.Tests
 			Phone.Key ("zipCode");
 			Assert.Equal ("Enter a valid 5-digit zip code", App.Error ("zipCode"));
 
-			Phone.Type ("zipCode", "10001");
-			Phone.Tap ("continueButton");
-			Assert.IsType<RegisterActivity> (Phone.Top);
+			ContinueWithZipCode ();
 			Assert.Equal ("There are 24 jobs in your area", App.Text ("jobsInArea"));
 			Assert.Equal ("10001", Register.Instance.Profile.ZipCode);
 		}
@@ -88,20 +96,26 @@ namespace Jobs.Tests
 		{
 			App.ServiceDown (() => {
 				App.Launch ();
-				Assert.Equal ("We could not reach the Jobs Now Hiring service. Please check your connection and try again.", Phone.Dialog.Message);
-				Assert.Equal (new[] { "Retry" }, Phone.DialogButtons);
+				Asked ("Retry");
+				Assert.Equal (Unreachable, Phone.Dialog.Message);
 			});
 
 			Phone.Tap ("Retry");
+			Assert.True (Phone.WaitFor (() => Phone.Find ("progress") == null, 5000));
 			Assert.Null (Phone.Dialog);
 			Assert.NotNull (Register.Instance.RegistrationId);
+		}
+
+		// a dialog with these buttons shows once the service has answered
+		static void Asked (params string[] buttons)
+		{
+			Assert.True (Phone.WaitFor (() => Phone.DialogButtons.SequenceEqual (buttons), 5000), string.Join (" / ", buttons));
 		}
 
 		static void RegisterUpToTheCode (string cellPhone)
 		{
 			App.Launch ();
-			Phone.Type ("zipCode", "10001");
-			Phone.Tap ("continueButton");
+			ContinueWithZipCode ();
 			Phone.Type ("profileFirstName", "Ann");
 			Phone.Type ("profileLastName", "Lee");
 			Phone.Type ("profileEmail", "ann.lee@mail");
@@ -110,7 +124,7 @@ namespace Jobs.Tests
 			Phone.Type ("profileEmail", "ann.lee@mail.example");
 			Phone.Type ("profileCellPhone", cellPhone);
 			Phone.Tap ("profileContinue");
-			Assert.Equal (new[] { "Cancel", "Text me", "Call me" }, Phone.DialogButtons);
+			Asked ("Cancel", "Text me", "Call me");
 		}
 
 		[Fact]
@@ -142,8 +156,7 @@ namespace Jobs.Tests
 
 			Phone.Tap ("profileResendCode");
 			Phone.Tap ("Cancel");
-			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
-			Assert.Equal (new[] { "Cancel", "Email me" }, Phone.DialogButtons);
+			Asked ("Cancel", "Email me");
 			Phone.Tap ("Email me");
 			Phone.Type ("profileCode", App.LastCode ("email to ann.lee@mail.example"));
 			Phone.Tap ("profileVerifyCode");
@@ -154,8 +167,7 @@ namespace Jobs.Tests
 		public void ReturnKeyMovesOnToTheFirstFieldLeftToFillThenContinues ()
 		{
 			App.Launch ();
-			Phone.Type ("zipCode", "10001");
-			Phone.Tap ("continueButton");
+			ContinueWithZipCode ();
 
 			Phone.Type ("profileFirstName", "Ann");
 			Phone.Type ("profileEmail", "ann.lee@mail.example");
@@ -166,29 +178,29 @@ namespace Jobs.Tests
 			Phone.Type ("profileLastName", "Lee");
 			Phone.Type ("profileCellPhone", "212-555-0150");
 			Phone.Key ("profileLastName");
-			Assert.Equal (new[] { "Cancel", "Text me", "Call me" }, Phone.DialogButtons);
+			Asked ("Cancel", "Text me", "Call me");
 		}
 
 		[Fact]
 		public void SignUpScreensAlertWhenTheServiceCannotBeReached ()
 		{
-			const string unreachable = "We could not reach the Jobs Now Hiring service. Please check your connection and try again.";
 			App.Launch ();
-			Phone.Type ("zipCode", "10001");
-			Phone.Tap ("continueButton");
+			ContinueWithZipCode ();
 			Phone.Type ("profileFirstName", "Ann");
 			Phone.Type ("profileLastName", "Lee");
 			Phone.Type ("profileEmail", "ann.lee@mail.example");
 			Phone.Type ("profileCellPhone", "212-555-0151");
-			App.ServiceDown (() => Phone.Tap ("profileContinue"));
-			Assert.Equal (unreachable, Phone.Dialog.Message);
+			App.ServiceDown (() => {
+				Phone.Tap ("profileContinue");
+				Assert.True (Phone.WaitFor (() => Phone.Dialog?.Message == Unreachable, 5000));
+			});
 			Phone.Tap ("Ok");
 
 			Phone.Back ();
 			Phone.Tap ("recover");
 			Phone.Type ("email", "ann.lee@mail.example");
 			App.ServiceDown (() => Phone.Tap ("forgotCodeButton"));
-			Assert.Equal (unreachable, Phone.Dialog.Message);
+			Assert.Equal (Unreachable, Phone.Dialog.Message);
 		}
 
 		[Fact]
@@ -198,12 +210,12 @@ namespace Jobs.Tests
 				App.Launch (App.Registered ());
 				Phone.Tab (1);
 				Phone.Tap ("updateProfile");
-				Assert.Equal ("Error", Phone.Dialog.Title);
+				Assert.True (Phone.WaitFor (() => Phone.Dialog?.Title == "Error", 5000));
 				Phone.Tap ("Ok");
 
 				Phone.Tab (2);
 				Phone.Tap ("update");
-				Assert.Equal ("Error", Phone.Dialog.Title);
+				Assert.True (Phone.WaitFor (() => Phone.Dialog?.Title == "Error", 5000));
 			});
 		}
 
@@ -371,6 +383,13 @@ namespace Jobs.Tests
 			Assert.False (Phone.WaitFor (() => Phone.Dialog != null, 2500));
 		}
 
+		// the tab's update has come back from the service, with no alert
+		static void Updated ()
+		{
+			Assert.True (Phone.WaitFor (() => Phone.Find ("progress") == null, 5000));
+			Assert.NotEqual ("Error", Phone.Dialog?.Title);
+		}
+
 		[Fact]
 		public void MyProfileIsCheckedSavedAndSynced ()
 		{
@@ -384,7 +403,7 @@ namespace Jobs.Tests
 			Phone.Type ("email", "ann.new@mail.example");
 			Phone.Type ("zipCode", "60601");
 			Phone.Tap ("updateProfile");
-			Assert.NotEqual ("Error", Phone.Dialog?.Title);
+			Updated ();
 			using (var file = File.OpenText (Path.Combine (Environment.GetEnvironmentVariable ("HOME"), "Documents", "localsave.json"))) {
 				var saved = LocalSave.LoadProfile (file);
 				Assert.Equal ("ann.new@mail.example", saved.Profile.Email);
@@ -403,13 +422,13 @@ namespace Jobs.Tests
 			Phone.Tap ("list", 3);
 			Phone.Tap ("list", 4);
 			Phone.Tap ("update");
+			Updated ();
 
 			var save = Register.Instance.LocalSave;
 			Assert.False (save.AlertPush.NewListings);
 			Assert.True (save.AlertPush.RelatedOffers);
 			Assert.False (save.AlertText.NewListings);
 			Assert.True (save.AlertEmail.NewListings);
-			Assert.NotEqual ("Error", Phone.Dialog?.Title);
 		}
 	}
 }
