@@ -96,8 +96,8 @@ namespace Jobs.Tests
 		{
 			App.ServiceDown (() => {
 				App.Launch ();
-				Asked ("Retry");
-				Assert.Equal (Unreachable, Phone.Dialog.Message);
+				Alerted (Unreachable);
+				Assert.Equal (new[] { "Retry" }, Phone.DialogButtons);
 			});
 
 			Phone.Tap ("Retry");
@@ -110,6 +110,12 @@ namespace Jobs.Tests
 		static void Asked (params string[] buttons)
 		{
 			Assert.True (Phone.WaitFor (() => Phone.DialogButtons.SequenceEqual (buttons), 5000), string.Join (" / ", buttons));
+		}
+
+		// an alert with this message shows once the service has answered
+		static void Alerted (string message)
+		{
+			Assert.True (Phone.WaitFor (() => Phone.Dialog?.Message == message, 5000), message);
 		}
 
 		static void RegisterUpToTheCode (string cellPhone)
@@ -137,12 +143,12 @@ namespace Jobs.Tests
 
 			Phone.Type ("profileCode", App.Wrong (code));
 			Phone.Tap ("profileVerifyCode");
-			Assert.Equal ("That code is not the one we sent you.", Phone.Dialog.Message);
+			Alerted ("That code is not the one we sent you.");
 			Phone.Tap ("Ok");
 
 			Phone.Type ("profileCode", code);
 			Phone.Tap ("profileVerifyCode");
-			Assert.IsType<MainActivity> (Phone.Top);
+			Assert.True (Phone.WaitFor (() => Phone.Top is MainActivity, 5000));
 			Assert.True (Register.Instance.Profile.Validated);
 			Assert.Equal ("ann.lee@mail.example", Register.Instance.Profile.Email);
 		}
@@ -160,7 +166,7 @@ namespace Jobs.Tests
 			Phone.Tap ("Email me");
 			Phone.Type ("profileCode", App.LastCode ("email to ann.lee@mail.example"));
 			Phone.Tap ("profileVerifyCode");
-			Assert.IsType<MainActivity> (Phone.Top);
+			Assert.True (Phone.WaitFor (() => Phone.Top is MainActivity, 5000));
 		}
 
 		[Fact]
@@ -192,7 +198,7 @@ namespace Jobs.Tests
 			Phone.Type ("profileCellPhone", "212-555-0151");
 			App.ServiceDown (() => {
 				Phone.Tap ("profileContinue");
-				Assert.True (Phone.WaitFor (() => Phone.Dialog?.Message == Unreachable, 5000));
+				Alerted (Unreachable);
 			});
 			Phone.Tap ("Ok");
 
@@ -200,7 +206,7 @@ namespace Jobs.Tests
 			Phone.Tap ("recover");
 			Phone.Type ("email", "ann.lee@mail.example");
 			App.ServiceDown (() => Phone.Tap ("forgotCodeButton"));
-			Assert.Equal (Unreachable, Phone.Dialog.Message);
+			Alerted (Unreachable);
 		}
 
 		[Fact]
@@ -231,8 +237,7 @@ namespace Jobs.Tests
 
 			Phone.Type ("code", App.Wrong (code));
 			Phone.Tap ("continueButton");
-			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
-			Assert.Equal ("That code is not the one we sent you.", Phone.Dialog.Message);
+			Alerted ("That code is not the one we sent you.");
 			Phone.Tap ("Ok");
 
 			Phone.Type ("code", code);
@@ -261,21 +266,21 @@ namespace Jobs.Tests
 			Assert.IsType<RecoverActivity> (Phone.Top);
 			Phone.Type ("email", "nobody");
 			Phone.Tap ("forgotCodeButton");
-			Assert.Equal ("Enter the email address of your account first.", Phone.Dialog.Message);
+			Alerted ("Enter the email address of your account first.");
 			Phone.Tap ("Ok");
 			Phone.Type ("email", "nobody@mail.example");
 			Phone.Tap ("forgotCodeButton");
-			Assert.Equal ("That email and code don't match an account.", Phone.Dialog.Message);
+			Alerted ("That email and code don't match an account.");
 			Phone.Tap ("OK");
 
 			Phone.Type ("email", account.Profile.Email);
 			Phone.Tap ("forgotCodeButton");
-			Assert.Equal ("We emailed you a code to recover your account.", Phone.Dialog.Message);
+			Alerted ("We emailed you a code to recover your account.");
 			Phone.Tap ("Ok");
 			var code = App.LastCode ("email to " + account.Profile.Email);
 			Phone.Type ("recoverCode", App.Wrong (code));
 			Phone.Tap ("recoverButton");
-			Assert.Equal ("That email and code don't match an account.", Phone.Dialog.Message);
+			Alerted ("That email and code don't match an account.");
 			Phone.Tap ("OK");
 
 			Phone.Type ("recoverCode", code);
@@ -283,6 +288,12 @@ namespace Jobs.Tests
 			Assert.Equal (id, Register.Instance.RegistrationId);
 			Assert.True (Phone.WaitFor (() => Phone.Top is RegisterActivity, 5000));
 			Assert.Equal ("Ann", App.Text ("profileFirstName"));
+		}
+
+		// the list holds that many rows once the feed has answered
+		static void Rows (ListView list, int count)
+		{
+			Assert.True (Phone.WaitFor (() => list.Adapter.Count == count, 5000), count + " rows");
 		}
 
 		// the user scrolls the list down to the row
@@ -297,25 +308,24 @@ namespace Jobs.Tests
 		{
 			App.Launch (App.Registered ());
 			var list = (ListView)Phone.Find ("jobsListView");
-			Assert.Equal (11, list.Adapter.Count);
+			Rows (list, 11);
 
 			Scroll (list, 10);
-			Assert.Equal (21, list.Adapter.Count);
+			Rows (list, 21);
 			Scroll (list, 20);
-			Assert.Equal (25, list.Adapter.Count);
+			Rows (list, 25);
 			Scroll (list, 24);
 			Assert.Equal (25, list.Adapter.Count);
 
 			Phone.Type ("jobsCriteria", "barista");
 			Phone.Key ("jobsCriteria");
 			var jobs = (BaseAdapter<Job>)list.Adapter;
-			Assert.Equal (2, jobs.Count);
+			Rows (list, 2);
 			Assert.Equal ("Barista", jobs [0].jobtitle);
 
 			Phone.Type ("jobsLocation", "Seattle");
 			Phone.Key ("jobsLocation");
-			Assert.Equal (2, jobs.Count);
-			Assert.Equal ("Seattle, WA", jobs [0].formattedLocation);
+			Assert.True (Phone.WaitFor (() => jobs.Count == 2 && jobs [0].formattedLocation == "Seattle, WA", 5000));
 			Assert.Equal (new[] { "Seattle", "10001" }, Register.Instance.LocalMRU.LocationMRU.GetMRUList ());
 			Assert.Equal ("barista", Register.Instance.LocalMRU.CriteriaMRU.GetMRU ());
 		}
