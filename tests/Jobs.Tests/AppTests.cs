@@ -216,12 +216,12 @@ namespace Jobs.Tests
 				App.Launch (App.Registered ());
 				Phone.Tab (1);
 				Phone.Tap ("updateProfile");
-				Assert.True (Phone.WaitFor (() => Phone.Dialog?.Title == "Error", 5000));
+				Alerted (Unreachable);
 				Phone.Tap ("Ok");
 
 				Phone.Tab (2);
 				Phone.Tap ("update");
-				Assert.True (Phone.WaitFor (() => Phone.Dialog?.Title == "Error", 5000));
+				Alerted (Unreachable);
 			});
 		}
 
@@ -243,9 +243,8 @@ namespace Jobs.Tests
 			Phone.Type ("code", code);
 			App.ServiceDown (() => {
 				Phone.Key ("code");
-				Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 3000));
+				Alerted (Unreachable);
 			});
-			Assert.Equal ("Error", Phone.Dialog.Title);
 			Phone.Tap ("Ok");
 
 			Phone.Key ("code");
