@@ -7,7 +7,7 @@ namespace Start
 {
 	static class Program
 	{
-		const string Help = "commands: type <id> <text> | key <id> | tap <id or button text> | tap <id> <n> | tab <n> | back | later <days> | push <title> | <message>";
+		const string Help = "commands: type <id> <text> | type <id> (empties it) | key <id> | tap <id or button text> | tap <id> <n> | scroll <id> <n> | tab <n> | open <ActivityName> | back | later <days> | push <title> | <message>";
 
 		static void Main(string[] args)
 		{
@@ -41,8 +41,8 @@ namespace Start
 			{
 				case "":
 					return false;
-				case "type" when parts.Length == 2:
-					Phone.Type(parts[0], parts[1]);
+				case "type" when rest != "":
+					Phone.Type(parts[0], parts.Length == 2 ? parts[1] : "");
 					return true;
 				case "key" when rest != "":
 					Phone.Key(rest);
@@ -53,8 +53,14 @@ namespace Start
 				case "tap" when rest != "":
 					Phone.Tap(rest);
 					return true;
+				case "scroll" when parts.Length == 2 && int.TryParse(parts[1], out var row):
+					Phone.Scroll(parts[0], row);
+					return true;
 				case "tab" when int.TryParse(rest, out var tab):
 					Phone.Tab(tab);
+					return true;
+				case "open" when rest != "":
+					Phone.StartActivity(rest);
 					return true;
 				case "back":
 					Phone.Back();

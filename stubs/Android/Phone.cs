@@ -197,6 +197,24 @@ namespace StandIn
 			throw new ArgumentException(id + " has no item " + n);
 		});
 
+		// A finger scrolls the list until row n is the first shown; nothing is clicked.
+		public static void Scroll(string id, int n) => Act(() =>
+		{
+			var list = Get<ListView>(id);
+			if (n < 0 || n >= list.RowCount)
+			{
+				throw new ArgumentException(id + " has no row " + n);
+			}
+			return () => list.SetSelection(n);
+		});
+
+		// The system starts the app's activity of that class name over the top one.
+		public static void StartActivity(string activityName) => Act(() =>
+		{
+			var activity = App.GetTypes().FirstOrDefault(t => t.Name == activityName && typeof(Activity).IsAssignableFrom(t)) ?? throw new ArgumentException("No activity " + activityName + " in the app");
+			return () => Start(null, new Intent(AppContext, activity), -1);
+		});
+
 		// The pager shows page n.
 		public static void Tab(int n) => Act(() =>
 		{

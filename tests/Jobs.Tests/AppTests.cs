@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Android.Content;
 using Android.Support.V4.View;
 using Android.Webkit;
 using Android.Widget;
@@ -229,8 +228,7 @@ namespace Jobs.Tests
 		public void CellPhoneValidationChecksTheCodeThatWasSent ()
 		{
 			App.Launch (App.Registered ());
-			Phone.Top.StartActivity (new Intent (Phone.Top, typeof (ValidateCellPhoneActivity)));
-			Phone.Settle ();
+			Phone.StartActivity ("ValidateCellPhoneActivity");
 			Register.Instance.Profile.Validated = false;
 			Register.Instance.SendRecoveryCode ("212-555-0149", "text", (sent) => { });
 			var code = App.LastCode ("text to 212-555-0149");
@@ -295,13 +293,6 @@ namespace Jobs.Tests
 			Assert.True (Phone.WaitFor (() => list.Adapter.Count == count, 5000), count + " rows");
 		}
 
-		// the user scrolls the list down to the row
-		static void Scroll (ListView list, int row)
-		{
-			Phone.Top.RunOnUiThread (() => list.SetSelection (row));
-			Phone.Settle ();
-		}
-
 		[Fact]
 		public void JobsTabPagesThroughTheFeedAndSearchesAgainWhenAFieldChanges ()
 		{
@@ -309,11 +300,11 @@ namespace Jobs.Tests
 			var list = (ListView)Phone.Find ("jobsListView");
 			Rows (list, 11);
 
-			Scroll (list, 10);
+			Phone.Scroll ("jobsListView", 10);
 			Rows (list, 21);
-			Scroll (list, 20);
+			Phone.Scroll ("jobsListView", 20);
 			Rows (list, 25);
-			Scroll (list, 24);
+			Phone.Scroll ("jobsListView", 24);
 			Assert.Equal (25, list.Adapter.Count);
 
 			Phone.Type ("jobsCriteria", "barista");
