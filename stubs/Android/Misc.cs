@@ -95,6 +95,7 @@ namespace Android.Text
 	public enum InputTypes
 	{
 		NumberVariationNormal = 0,
+		ClassText = 1,
 		ClassNumber = 2,
 		ClassPhone = 3,
 		TextVariationEmailAddress = 32

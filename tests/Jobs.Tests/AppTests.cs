@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Android.Support.V4.View;
+using Android.Text;
 using Android.Webkit;
 using Android.Widget;
 using android;
@@ -124,6 +125,7 @@ namespace Jobs.Tests
 			Phone.Type ("profileFirstName", "Ann");
 			Phone.Type ("profileLastName", "Lee");
 			Phone.Type ("profileEmail", "ann.lee@mail");
+			Assert.True (((EditText)Phone.Find ("profileEmail")).InputType.HasFlag (InputTypes.ClassText));
 			Phone.Tap ("profileContinue");
 			Assert.Equal ("Enter a valid email address", App.Error ("profileEmail"));
 			Phone.Type ("profileEmail", "ann.lee@mail.example");
@@ -271,6 +273,9 @@ namespace Jobs.Tests
 			Phone.Tap ("OK");
 
 			Phone.Type ("email", account.Profile.Email);
+			Phone.StartActivity ("ViewJobActivity");
+			Phone.Back ();
+			Assert.Equal (account.Profile.Email, App.Text ("email"));
 			Phone.Tap ("forgotCodeButton");
 			Alerted ("We emailed you a code to recover your account.");
 			Phone.Tap ("Ok");
@@ -281,7 +286,7 @@ namespace Jobs.Tests
 			Phone.Tap ("OK");
 
 			Phone.Type ("recoverCode", code);
-			Phone.Tap ("recoverButton");
+			Phone.Key ("recoverCode");
 			Assert.Equal (id, Register.Instance.RegistrationId);
 			Assert.True (Phone.WaitFor (() => Phone.Top is RegisterActivity, 5000));
 			Assert.Equal ("Ann", App.Text ("profileFirstName"));
@@ -325,6 +330,8 @@ namespace Jobs.Tests
 		{
 			App.Launch (App.Registered ());
 			var job = ((BaseAdapter<Job>)((ListView)Phone.Find ("jobsListView")).Adapter) [0];
+			Phone.Tap ("jobsListView", 10);
+			Assert.Empty (Phone.Crashes);
 
 			Phone.Tap ("jobsListView", 0);
 

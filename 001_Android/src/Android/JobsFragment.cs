@@ -113,7 +113,7 @@ namespace android
 
 			//Close keyboard on fragment change
 			var inputManager = (InputMethodManager)Activity.ApplicationContext.GetSystemService(Context.InputMethodService);
-			inputManager.HideSoftInputFromWindow (null, HideSoftInputFlags.None);
+			inputManager.HideSoftInputFromWindow (container.WindowToken, HideSoftInputFlags.None);
 			
 			_adapter = new JobAdapter (Activity, Singleton<Register>.Instance.LocalMRU.CriteriaMRU.GetMRU(), Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRU());
 			_adapter.OnChanged += (bool reset)=>{
@@ -127,6 +127,11 @@ namespace android
 			listView.Adapter = _adapter;
 						
 			listView.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) => {
+				 // the last row is the loading row, not a job
+				 if(e.Position >= _adapter.Count - 1)
+				 {
+					 return;
+				 }
 				 Job job = _adapter[e.Position];
 				 Intent intent = new Intent(Activity.ApplicationContext, typeof(ViewJobActivity));
 				 intent.PutExtra("Url", job.url);
@@ -143,7 +148,7 @@ namespace android
 		
 		private void ShowQuestion(Question question)
 		{
-			if(question == null)
+			if(question == null || Activity == null)
 			{
 				return;
 			}
@@ -172,13 +177,18 @@ namespace android
 			base.OnStart();
 			Singleton<Questions>.Instance.StartQuestions(Singleton<Register>.Instance.RegistrationId).ContinueWith(
 				result=>{
+					if(result.IsFaulted || Activity == null)
+					{
+						return;
+					}
 					currentQuestion = result.Result.Item2;
 					if(result.Result.Item1>0)
 					{
+						var activity = Activity;
 						var timer = new System.Timers.Timer (result.Result.Item1);
 						timer.Elapsed += (a,b)=>{
 							timer.Enabled = false;
-							ShowQuestion(currentQuestion);
+							activity.RunOnUiThread(()=>ShowQuestion(currentQuestion));
 						};
 						timer.Enabled = true;
 					}
@@ -186,7 +196,7 @@ namespace android
 					{
 						ShowQuestion(currentQuestion);
 					}
-				});			
+				}, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());			
 		}
 		
 		public override void OnCreate (Bundle savedInstanceState)

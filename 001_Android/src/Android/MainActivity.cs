@@ -141,7 +141,9 @@ namespace android
 					null);
 			}
 
-			catch {}
+			catch (Exception e) {
+				Console.WriteLine (e.ToString ());
+			}
 		}
 
 		protected override void OnCreate(Bundle bundle)

@@ -261,7 +261,7 @@ namespace android
 			cellPhone = FindViewById<EditText> (Resource.Id.profileCellPhone);
 			jobsInArea = FindViewById<TextView>(Resource.Id.jobsInArea);
 			
-			email.InputType = Android.Text.InputTypes.TextVariationEmailAddress;
+			email.InputType = Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationEmailAddress;
 			cellPhone.InputType = Android.Text.InputTypes.ClassPhone;
 			
 			registerContinuePadding = FindViewById<TextView>(Resource.Id.profileContinuePadding);

@@ -115,6 +115,12 @@ namespace android
 
         void Begin()
         {
+            // a restarted activity keeps its views, their text and the set's handlers
+            if (email != null)
+            {
+                return;
+            }
+
             SetContentView(Resource.Layout.Recover);
 
             progress = FindViewById<LinearLayout>(Resource.Id.recoverProgress);

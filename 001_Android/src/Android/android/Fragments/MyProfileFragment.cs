@@ -102,7 +102,7 @@ namespace android
             cellPhone = _view.FindViewById<EditText>(Resource.Id.cellPhone);
             zipCode = _view.FindViewById<EditText>(Resource.Id.zipCode);
 
-            email.InputType = InputTypes.TextVariationEmailAddress;
+            email.InputType = InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
             cellPhone.InputType = InputTypes.ClassPhone;
             zipCode.InputType = InputTypes.ClassNumber | InputTypes.NumberVariationNormal;
 
@@ -114,6 +114,7 @@ namespace android
 
             updateProfile = _view.FindViewById<Button>(Resource.Id.updateProfile);
 
+            _editTextSet = new EditTextSet();
             _editTextSet.Add(firstName, Jobs.Common.Validation.ValidateFirstName);
             _editTextSet.Add(lastName, Jobs.Common.Validation.ValidateLastName);
             _editTextSet.Add(email, Jobs.Common.Validation.ValidateEmail);
