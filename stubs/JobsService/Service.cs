@@ -304,8 +304,13 @@ namespace JobsService
 			await context.Response.WriteAsync(JsonSerializer.Serialize(value, JsonOptions));
 		}
 
+		// a body that is not sent as JSON is refused, as a JSON service does
 		static async Task<JsonObject> ReadObject(HttpRequest request)
 		{
+			if (!request.HasJsonContentType())
+			{
+				return null;
+			}
 			using (var reader = new StreamReader(request.Body, Encoding.UTF8))
 			{
 				string text = await reader.ReadToEndAsync();

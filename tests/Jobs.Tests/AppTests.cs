@@ -202,6 +202,10 @@ namespace Jobs.Tests
 				Alerted (Unreachable);
 			});
 			Phone.Tap ("Ok");
+			Phone.Tap ("profileContinue");
+			Asked ("Cancel", "Text me", "Call me");
+			App.ServiceDown (() => Phone.Tap ("Text me"));
+			Assert.Empty (Phone.Crashes);
 
 			Phone.Back ();
 			Phone.Tap ("recover");
@@ -353,6 +357,7 @@ namespace Jobs.Tests
 		public void QuestionsPopUpAsRadioDropDownAndTextAndAreKept ()
 		{
 			var folder = App.NewUser (App.Registered ());
+			File.WriteAllText (Path.Combine (folder, "Documents", "questionHistory.json"), "");
 			Phone.Launch (typeof (MainActivity).Assembly, folder);
 
 			Assert.True (Phone.WaitFor (() => Phone.Dialog != null, 5000));

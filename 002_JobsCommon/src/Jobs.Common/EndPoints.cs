@@ -151,7 +151,7 @@ namespace Jobs.Common
 			{
 				using (var client = new HttpClient ()) {
 					var req = new HttpRequestMessage (HttpMethod.Post, url);
-					req.Content = new StringContent (JsonConvert.SerializeObject (inData));
+					req.Content = new StringContent (JsonConvert.SerializeObject (inData), System.Text.Encoding.UTF8, "application/json");
 						
 					var response = await client.SendAsync (req);
 					return JsonConvert.DeserializeObject<T> (await response.Content.ReadAsStringAsync ());

@@ -56,7 +56,7 @@ namespace Jobs.Common
 				using (StreamReader file = File.OpenText (FileName)) 
 				using (JsonTextReader reader = new JsonTextReader (file)) {
 					var serializer = new JsonSerializer ();
-					_localHistory = serializer.Deserialize<QuestionHistory> (reader);
+					_localHistory = serializer.Deserialize<QuestionHistory> (reader) ?? new QuestionHistory ();
 				}
 			}catch(Exception){
 				_localHistory = new QuestionHistory ();
@@ -93,7 +93,8 @@ namespace Jobs.Common
 					return question.Item2;
 				}
 			}
-			return 0;
+			// a field not in the list: the walk goes on to the question after the current one
+			return currentQuestion + 1;
 		}
 
 		public Question GetNextQuestion(string startQuestion = null)
@@ -109,6 +110,7 @@ namespace Jobs.Common
 					if (answer.AnswerDate > DateTime.UtcNow.AddDays (-90) && answer.Version == question.Version) {
 						var action = question.Answers
 							.Where (a => (a.Value.Value == answer.Answer || a.Key == "*"))
+							.OrderBy (a => a.Key == "*")
 							.Select (a => a.Value)
 							.FirstOrDefault ();
 						if (action != null) {

@@ -89,7 +89,12 @@ namespace Jobs.Common
 
 		public async void SendRecoveryCode(string cellPhone, string authenticationType, System.Action<bool> callback, string email = null)
 		{
-			var ret = await EndPoints.RequestRecoveryCode (cellPhone, _recoveryCode, authenticationType, email);
+			bool ret;
+			try {
+				ret = await EndPoints.RequestRecoveryCode (cellPhone, _recoveryCode, authenticationType, email);
+			} catch (System.Exception) {
+				ret = false;
+			}
 			callback(ret);
 		}
 
