@@ -146,7 +146,7 @@ namespace Jobs.Tests
 			feed.OnReset += () => resets++;
 			feed.Location = "Chicago";
 			feed.NeedMoreJobs ();
-			feed.Critiera = "cashier";
+			feed.Criteria = "cashier";
 			feed.NeedMoreJobs ();
 			SpinWait.SpinUntil (() => pages.Count > 3, 5000);
 			Thread.Sleep (500);

@@ -38,7 +38,7 @@ namespace Jobs.Common
 			}
 		}
 
-		public string Critiera
+		public string Criteria
 		{
 			get { return _criteria; }
 			set {

@@ -16,24 +16,23 @@ namespace android
     class JobAdapter : BaseAdapter<Job>, AbsListView.IOnScrollListener
     {
         public delegate void OnChangedDelegate(bool reset);
-        OnChangedDelegate ch;
 
         Feed _feed = new Feed();
         Activity context;
 
-        public JobAdapter(Activity context, string critera, string location)
+        public JobAdapter(Activity context, string criteria, string location)
         {
             this.context = context;
 
             _feed.Location = location;
-            _feed.Critiera = critera;
+            _feed.Criteria = criteria;
 
             _feed.OnMoreJobs += (startIdx, jobs) =>
             {
                 context.RunOnUiThread(() =>
                 {
                     NotifyDataSetChanged();
-                    if (ch != null) { ch(false); }
+                    if (OnChanged != null) { OnChanged(false); }
                 });
             };
 
@@ -42,44 +41,17 @@ namespace android
                 context.RunOnUiThread(() =>
                 {
                     NotifyDataSetChanged();
-                    if (ch != null) { ch(true); }
+                    if (OnChanged != null) { OnChanged(true); }
                 });
             };
 
             _feed.NeedMoreJobs();
         }
-        public event OnChangedDelegate OnChanged
-        {
-            add
-            {
-                OnChangedDelegate handler = ch;
-                OnChangedDelegate wasHandler;
-
-                do
-                {
-                    wasHandler = handler;
-                    handler = System.Threading.Interlocked.CompareExchange<OnChangedDelegate>(ref ch, (OnChangedDelegate)System.Delegate.Combine(wasHandler, value), handler);
-                }
-                while (handler != wasHandler);
-            }
-
-            remove
-            {
-                OnChangedDelegate handler = ch;
-                OnChangedDelegate wasHandler;
-
-                do
-                {
-                    wasHandler = handler;
-                    handler = System.Threading.Interlocked.CompareExchange<OnChangedDelegate>(ref ch, (OnChangedDelegate)System.Delegate.Remove(wasHandler, value), handler);
-                }
-                while (handler != wasHandler);
-            }
-        }
+        public event OnChangedDelegate OnChanged;
         public string SearchCriteria
         {
-            get { return _feed.Critiera; }
-            set { _feed.Critiera = value; }
+            get { return _feed.Criteria; }
+            set { _feed.Criteria = value; }
         }
         public string SearchLocation
         {
