@@ -33,40 +33,40 @@ namespace android
 				Func<string[]> getMruItems, 
 				Action<string> setItem)
 		{
-			var criteria = view.FindViewById<AutoCompleteTextView>(resourceId);		
-			criteria.EditorAction += (sender, e)=>{
+			var autoComplete = view.FindViewById<AutoCompleteTextView>(resourceId);		
+			autoComplete.EditorAction += (sender, e)=>{
 				if(e.ActionId == Android.Views.InputMethods.ImeAction.Done)
 				{
 					var text = (sender as EditText).Text;
 					setItem(text);
-					criteria.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, getMruItems());
+					autoComplete.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, getMruItems());
 
 					var inputManager = (InputMethodManager)Activity.ApplicationContext.GetSystemService(Context.InputMethodService);
-					inputManager.HideSoftInputFromWindow(criteria.WindowToken, HideSoftInputFlags.None);
+					inputManager.HideSoftInputFromWindow(autoComplete.WindowToken, HideSoftInputFlags.None);
 				}
 			};
 			var mru = getMruItems();
 			if(mru != null)
 			{
-				criteria.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, mru);
+				autoComplete.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, mru);
 			}
-			criteria.Text = defaultText;
-			criteria.Threshold = 256;
-			criteria.Click += (sender, e)=>{
-				criteria.ShowDropDown();
+			autoComplete.Text = defaultText;
+			autoComplete.Threshold = 256;
+			autoComplete.Click += (sender, e)=>{
+				autoComplete.ShowDropDown();
 			};
-			criteria.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) => {
+			autoComplete.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) => {
 				var text = getMruItems() [e.Position];
-				criteria.Text = text;
+				autoComplete.Text = text;
 				setItem (text);
 				
-				criteria.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, getMruItems());
+				autoComplete.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, getMruItems());
 			};
-			criteria.FocusChange += (sender, e) => {
+			autoComplete.FocusChange += (sender, e) => {
 				var text = (sender as EditText).Text;
 				setItem (text);
 				
-				criteria.Adapter = new ArrayAdapter<string> (Activity, Android.Resource.Layout.SimpleListItem1, getMruItems ());
+				autoComplete.Adapter = new ArrayAdapter<string> (Activity, Android.Resource.Layout.SimpleListItem1, getMruItems ());
 			};
 		}
 				
@@ -77,8 +77,8 @@ namespace android
 			
 			var listView = view.FindViewById<ListView>(Resource.Id.jobsListView);
 			
-			var linLay = view.FindViewById<LinearLayout>(Resource.Id.progress);
-			linLay.Visibility = ViewStates.Visible;
+			var progress = view.FindViewById<LinearLayout>(Resource.Id.progress);
+			progress.Visibility = ViewStates.Visible;
 			
 			var mruLocation = Singleton<Register>.Instance.LocalMRU.LocationMRU.GetMRU();
 			if(string.IsNullOrEmpty(mruLocation))
@@ -121,7 +121,7 @@ namespace android
 				{
 					listView.SetSelectionAfterHeaderView();
 				}
-				linLay.Visibility = ViewStates.Gone;
+				progress.Visibility = ViewStates.Gone;
 			};
 			
 			listView.Adapter = _adapter;

@@ -27,7 +27,7 @@ namespace android
 			MainLauncher = true)]
 	public class MainActivity : FragmentActivity
 	{
-		JobsPagerAdapter _adapater;
+		JobsPagerAdapter _adapter;
 		ViewPager _viewPager;
 
 		static object asyncLock = new object();
@@ -68,9 +68,9 @@ namespace android
 				AlarmHelper.SetAlarm (this, TimeSpan.FromDays (5), 2); 
 				AlarmHelper.SetAlarm (this, TimeSpan.FromDays (7), 3);
 				
-				_adapater = new JobsPagerAdapter (SupportFragmentManager);
+				_adapter = new JobsPagerAdapter (SupportFragmentManager);
 				_viewPager = FindViewById<ViewPager> (Resource.Id.pager);
-				_viewPager.Adapter = _adapater;
+				_viewPager.Adapter = _adapter;
 			}
 
 			Android.Gms.Ads.AdView adView = FindViewById<Android.Gms.Ads.AdView> (Resource.Id.adView1);
@@ -120,7 +120,7 @@ namespace android
 			return resultCode == ConnectionResult.Success;
 		}
 
-		private void GetRegistartionId ()
+		private void GetRegistrationId ()
 		{
 			try {
 				GoogleCloudMessaging gcm = GoogleCloudMessaging.GetInstance (this);
@@ -153,7 +153,7 @@ namespace android
 			if (checkPlayServices()) 
 			{
 				var backgroundThread = new Thread(new ThreadStart(delegate { 
-						GetRegistartionId();
+						GetRegistrationId();
 				})); 
 				
 				backgroundThread.Start();
@@ -173,7 +173,7 @@ namespace android
 			if (v != null)
 			{
 				v.ClearFocus ();
-				imm.HideSoftInputFromWindow (v.WindowToken, 0);
+				imm.HideSoftInputFromWindow (v.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
 			}
 		}
 

@@ -88,11 +88,11 @@ namespace android
             return true;
         }
 
-		public bool IsValidBut(EditText registerCode)
+		public bool IsValidBut(EditText excluded)
 		{
 			foreach (var item in _set)
 			{
-				if(item.EditText == registerCode) continue;
+				if(item.EditText == excluded) continue;
 				
 				if (!IsValid(item, false))
 				{

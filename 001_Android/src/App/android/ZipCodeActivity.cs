@@ -33,7 +33,7 @@ namespace android
                         {
                             if (task.Result == -1)
                             {
-                                Action<int> a = (button) => {
+                                Action<int> onButton = (button) => {
                                     RunOnUiThread(() => {
                                     progress.Visibility = ViewStates.Gone;
                                     if (button == 0) {
@@ -42,9 +42,9 @@ namespace android
                                     });
                                     };
                                 if (retryOnly) {
-									Singleton<Localization>.Instance.Alert(this, "~Error", "~ErrorContactingServer", a, "~Retry", new string[] {});                                	
+									Singleton<Localization>.Instance.Alert(this, "~Error", "~ErrorContactingServer", onButton, "~Retry", new string[] {});                                	
                                 } else {
-									Singleton<Localization>.Instance.Alert(this, "~Error", "~ErrorContactingServer", a, "~Retry", new string[] {"~Cancel"});
+									Singleton<Localization>.Instance.Alert(this, "~Error", "~ErrorContactingServer", onButton, "~Retry", new string[] {"~Cancel"});
                                 }
                                 return;
                             }
