@@ -69,6 +69,11 @@ namespace Android.Content
 		NewTask = 0x10000000
 	}
 
+	public enum DialogButtonType
+	{
+		Positive = -1
+	}
+
 	public class Intent : Java.Lang.Object
 	{
 		public const string ActionView = "android.intent.action.VIEW";

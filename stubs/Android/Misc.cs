@@ -36,6 +36,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
+		IceCreamSandwich = 14,
 		Kitkat = 19
 	}
 

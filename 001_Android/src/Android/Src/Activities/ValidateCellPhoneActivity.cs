@@ -99,11 +99,11 @@ namespace android
 			registerButton = FindViewById<Button>(Resource.Id.continueButton);
             progress = FindViewById<LinearLayout>(Resource.Id.progress);
 
-            _editTextSet.Add(code, arg => ValidateCode(arg));
+            _editTextSet.Add(code, ValidateCode);
 
 		    _editTextSet.OnDone += sender =>
 		    {
-		        OnContinue((sender as View));
+		        OnContinue(sender);
 		    };
 
 		    _editTextSet.OnValidationError += OnValidationError;

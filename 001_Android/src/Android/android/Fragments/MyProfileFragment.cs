@@ -91,8 +91,6 @@ namespace android
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            Jobs.Common.Models.ProfileSave profileSave = Jobs.Common.Singleton<Jobs.Common.Register>.Instance.Profile;
-
             _view = inflater.Inflate(Resource.Layout.myprofile_fragment, container, false);
 
             progress = _view.FindViewById<LinearLayout>(Resource.Id.progress);

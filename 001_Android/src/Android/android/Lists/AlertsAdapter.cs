@@ -111,7 +111,7 @@ namespace android
                 //          implementations (toggle or switch). One for API 9 and one for API 14 and above.
                 //
 
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 14)
+                if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.IceCreamSandwich)
                 {
                     convertView = infalInflater.Inflate(Resource.Layout.alertitems_item_switch, null);
                     convertView.FindViewById<Switch>(Resource.Id.itemValue).CheckedChange += (sender, e) =>
@@ -141,7 +141,7 @@ namespace android
                 }
             }
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 14)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.IceCreamSandwich)
             {
                 Switch control = convertView.FindViewById<Switch>(Resource.Id.itemValue);
                 item.control = control;

@@ -92,7 +92,7 @@ namespace Jobs.Common
 
 			dialogListener.SetAlertDialog(dialog);
 
-			var button = dialog.GetButton(-1);
+			var button = dialog.GetButton((int)DialogButtonType.Positive);
 			button.SetOnClickListener(dialogListener);
 
 			return dialog;
